@@ -307,6 +307,9 @@ namespace rj
             // 
             this.jm_tstxt_Name.Name = "jm_tstxt_Name";
             this.jm_tstxt_Name.Size = new System.Drawing.Size(100, 25);
+            // Mono lays a ToolStripTextBox out at the width of its text (none while empty); the
+            // minimum keeps the box 100 wide.
+            this.jm_tstxt_Name.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             // 
             // jm_tsbtn_Select
             // 
