@@ -669,10 +669,11 @@ namespace rj
         protected override void WndProc(ref Message m)
         {
 
-            // 0x0084 is WM_NCHITTEST. It never reaches the base handler, and a caption result (2)
+            // 0x0084 is WM_NCHITTEST. The base handler answers it, and a caption result (2)
             // is turned into client (1), so the form cannot be dragged by its caption.
             if (m.Msg == 0x0084)
             {
+                base.WndProc(ref m);
                 if ((IntPtr)2 == m.Result)
                 {
                     m.Result = (IntPtr)1;
