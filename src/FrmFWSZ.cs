@@ -18,8 +18,8 @@ namespace rj
         private void jm_txt_JiuMiMa_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Shared by all three boxes: lets through only digits, ASCII letters of either case
-            // and backspace (8).
-            if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar >= 97 && e.KeyChar <= 122) || (e.KeyChar >= 65 && e.KeyChar <= 90) || e.KeyChar == 8)
+            // and backspace.
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || (e.KeyChar >= 'a' && e.KeyChar <= 'z') || (e.KeyChar >= 'A' && e.KeyChar <= 'Z') || e.KeyChar == (char)Keys.Back)
             {
                 e.Handled = false;
             }

@@ -205,9 +205,9 @@ namespace rj
         /// </summary>
         private void jm_txt_FWMM_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 8 is backspace, kept so typing can be corrected; only ASCII letters pass,
+            // Backspace is kept so typing can be corrected; only ASCII letters pass,
             // so 'é' or a full-width digit is rejected.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar >= 'a' && e.KeyChar <= 'z' || e.KeyChar >= 'A' && e.KeyChar <= 'Z' || e.KeyChar == 8)
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar >= 'a' && e.KeyChar <= 'z' || e.KeyChar >= 'A' && e.KeyChar <= 'Z' || e.KeyChar == (char)Keys.Back)
             {
                 e.Handled = false;
             }
